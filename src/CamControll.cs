@@ -12,7 +12,7 @@ public class CamControll : MonoBehaviour {
 	[SerializeField]
 	Transform[] camPostion;
 
-	bool positionSetteld;
+	bool positionSettled;
 
 	[SerializeField]
 	Camera parkingCamera;
@@ -50,9 +50,9 @@ public class CamControll : MonoBehaviour {
 
 			// Camera 2 is repositioned only on its first activation; CarNumber is 1-based, so 1
 			// selects camPostion[0].
-			if(!positionSetteld && currentCamera == 2)
+			if(!positionSettled && currentCamera == 2)
 			{
-				positionSetteld = true;
+				positionSettled = true;
 				allCam[currentCamera].transform.localPosition = camPostion[GetComponent<GamePlay>().CarNumber - 1].transform.localPosition;
 			}
 
