@@ -6,9 +6,9 @@ using UnityEngine.EventSystems;
 using Xunit;
 using static Program;
 
-public class JobTests {
+public class SceneTests {
 
-	// Each job's lines in what the example's run prints.
+	// Each script's lines in what the example's run prints.
 	[Theory]
 	[InlineData("slider 0.4899998, speed 0.2740003\nlet go 0.5 s: slider 0.019999702, speed 0\n")]
 	[InlineData("cam down: -- -- CL -- ignoretouch True, up: False; camera 2 at <0.00, 3.00, -26.00>")]
@@ -18,7 +18,7 @@ public class JobTests {
 	[InlineData("coin count\n2\n2\n")]
 	[InlineData("coin 0 playing True: bonus; coin 1 taken, coins left 1\ncoins gone at 3.0199978 s")]
 	[InlineData("animation states 1, 1;")]
-	public void ExampleRunShowsTheJob (string lines) {
+	public void ExampleRunPrints (string lines) {
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		Main();
